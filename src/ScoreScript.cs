@@ -21,7 +21,7 @@ public class ScoreScript : MonoBehaviour
     private int m_awardsBonus1st;
     private int m_awardsBonus2nd;
     private int m_greeneriesOwned;
-    private int m_geeneriesAdjacent;
+    private int m_greeneriesAdjacent;
     private int m_cardsPoints;
     private int m_score;
 
@@ -36,7 +36,7 @@ public class ScoreScript : MonoBehaviour
         // owned greeneries give 30.
         m_score = m_terraformingRate + m_milestonesBonus +
             m_awardsBonus1st + m_awardsBonus2nd +
-            m_greeneriesOwned + m_geeneriesAdjacent +
+            m_greeneriesOwned + m_greeneriesAdjacent +
             m_cardsPoints;
 
         m_finalScoreValue.text = m_score.ToString();
@@ -101,15 +101,15 @@ public class ScoreScript : MonoBehaviour
 
     public void AddGreeneriesAdjacent()
     {
-        m_geeneriesAdjacent++;
-        greeneriesAdjacentValue.text = m_geeneriesAdjacent.ToString();
+        m_greeneriesAdjacent++;
+        greeneriesAdjacentValue.text = m_greeneriesAdjacent.ToString();
     }
 
     public void RemoveGreeneriesAdjacent()
     {
-        m_geeneriesAdjacent--;
-        m_geeneriesAdjacent = Mathf.Clamp(m_geeneriesAdjacent, 0, m_geeneriesAdjacent);
-        greeneriesAdjacentValue.text = m_geeneriesAdjacent.ToString();
+        m_greeneriesAdjacent--;
+        m_greeneriesAdjacent = Mathf.Clamp(m_greeneriesAdjacent, 0, m_greeneriesAdjacent);
+        greeneriesAdjacentValue.text = m_greeneriesAdjacent.ToString();
     }
 
     public void AddCardsPoints()
